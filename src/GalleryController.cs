@@ -53,8 +53,8 @@ public class GalleryController : MonoBehaviour {
         int chargeIndex = 0;
         foreach (EAttackType atk in attacks) {
             GameObject ins = Instantiate(AttackPrefab);
-            // Attack values below 43 go to the fast list and all others to the charge list.
-            if((int)atk < 43) {
+            // Attack values below 42 go to the fast list and all others to the charge list.
+            if((int)atk < 42) {
                 ins.transform.parent = FastListContent;
                 // Rows are stacked 40 units apart, so the third fast attack sits at y = -80.
                 ins.transform.localPosition = new Vector3(0, -(fastIndex * 40));

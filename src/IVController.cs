@@ -123,8 +123,8 @@ public class IVController : MonoBehaviour {
         List<PokemonStat> valids = new List<PokemonStat>();
 
         float limit = p.LevelMax;
-        // Steps one whole level at a time from LevelMin to LevelMax.
-        for (float level = p.LevelMin; level <= limit; level++) {
+        // Steps half a level at a time from LevelMin to LevelMax.
+        for (float level = p.LevelMin; level <= limit; level += 0.5f) {
             List<PokemonStat> combos = p.SetLevel(level);
             if (combos == null)
                 continue;
@@ -166,9 +166,9 @@ public class IVController : MonoBehaviour {
             float averagePerf = Mathf.Floor((minPerf + maxPerf) / 2.0f);
             ResultForm.text = "Possible Combinations <color=#ff0000ff>" + valids.Count + "</color>. Min Perfection : <color=#ff0000ff>" + minPerf + "%</color>. Max Perfection <color=#ff0000ff>" + maxPerf + "%</color>. Average Perfection <color=#ff0000ff>" + averagePerf + "%</color>.";
             // Only successful runs are stored, so a failed Refine leaves the cache as it was.
-            cache.Add(new PokemonStat(p.STA, p.ATT, p.DEF));
-            cache[cache.Count - 1].Level = p.Level;
-            cache[cache.Count - 1].PokemonType = PokemonKind.value;
+            foreach (PokemonStat valid in valids)
+                valid.PokemonType = PokemonKind.value;
+            cache.AddRange(valids);
 
             PokedexController.Instance.EndLoading();
         }

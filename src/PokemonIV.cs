@@ -139,7 +139,7 @@ public class PokemonIV {
 					if (tempCP == this.CP && CheckPrevData(k, j, StaInference[i])) {
 						// Level is left at 0 here, so entries reused as history need it set before
 						// CheckPrevData compares it.
-						stats.Add (new PokemonStat (k, j, StaInference [i]));
+						stats.Add (new PokemonStat (StaInference [i], k, j));
 					}
 				}
 			}

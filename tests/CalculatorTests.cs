@@ -1,0 +1,51 @@
+using System.Collections.Generic;
+using System.Linq;
+using Xunit;
+
+public class CalculatorTests : SceneTest
+{
+    static void Store(string name, EPokemonType kind, int cp, EAttackType quick, EAttackType charge)
+    {
+        DataController.Instance.SubmitPokemon(new Pokemon { name = name, PokemonType = (int)kind, CP = cp, PrimaryAttack = (int)quick, SecondaryAttack = (int)charge });
+    }
+
+    List<EntryController> Rows()
+    {
+        return Rows<EntryController>(Scene.Calculator.EntryContent);
+    }
+
+    [Fact]
+    public void CalculatorRanksStoredCreaturesAgainstTheEnemy()
+    {
+        // Enemy: Charmander (option 4) at CP 500.
+        Act("Pokedex.OpenCalculator", "Calculator.PokemonKind = 4", "Calculator.CPField = 500", "Calculator.Calculate");
+        Assert.True(Scene.Calculator.NoPokemonMessage.activeInHierarchy);
+        Assert.Empty(Rows());
+
+        Store("Bulby", EPokemonType.Bulbasaur, 500, EAttackType.VineWhip, EAttackType.SludgeBomb);
+        Store("Squirty", EPokemonType.Squirtle, 900, EAttackType.Bubble, EAttackType.AquaTail);
+        Store("Sparky", EPokemonType.Pikachu, 300, EAttackType.ThunderShock, EAttackType.Thunderbolt);
+        Act("Calculator.Calculate");
+        Assert.False(Scene.Calculator.NoPokemonMessage.activeInHierarchy);
+        List<EntryController> rows = Rows();
+        Assert.Equal(3, rows.Count);
+        Assert.All(rows, r => Assert.Equal(r.Name.text, new[] { "", "Bulby", "Squirty", "Sparky" }[int.Parse(r.ID.text)]));
+        List<double> efficiencies = rows.Select(r => double.Parse(r.Efficiency.text)).ToList();
+        Assert.Equal(efficiencies.OrderByDescending(e => e), efficiencies);
+        Assert.All(rows, r => Assert.StartsWith("Focus on", r.Suggestion.text));
+
+        Act("Calculator.CPField =", "Calculator.Calculate");
+        Assert.Empty(Rows());
+    }
+
+    [Fact]
+    public void ACreatureStrongAgainstTheEnemyRanksAboveAnOtherwiseEqualOne()
+    {
+        // Water attacks Fire at 1.25 and Fire attacks Water at 0.8; Normal meets Fire at 1 both ways.
+        // Dark attacks match neither creature's element.
+        Store("Normal", EPokemonType.Rattata, 500, EAttackType.Bite, EAttackType.DarkPulse);
+        Store("Water", EPokemonType.Squirtle, 500, EAttackType.Bite, EAttackType.DarkPulse);
+        Act("Pokedex.OpenCalculator", "Calculator.PokemonKind = 4", "Calculator.CPField = 500", "Calculator.Calculate");
+        Assert.Equal(new[] { "Water", "Normal" }, Rows().Select(r => r.Name.text));
+    }
+}
