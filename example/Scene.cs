@@ -165,7 +165,6 @@ public class Scene
         GameObject item = node.gameObject;
         if (!item.activeInHierarchy)
             return;
-        string line = Describe(item);
         if (node is RectTransform)
         {
             if (node.childCount == 0)
@@ -175,6 +174,7 @@ public class Scene
                 screen.AppendLine(indent + "  - " + Row(node.GetChild(i), new List<string>()));
             return;
         }
+        string line = Describe(item);
         if (line != null)
             screen.AppendLine(indent + line.Replace("\n", "\n" + indent + "  "));
         if (item.GetComponent<Dropdown>() != null)
