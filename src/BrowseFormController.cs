@@ -59,7 +59,7 @@ public class BrowseFormController : MonoBehaviour
         ClearDisplays();
         NextButton.SetActive(false);
         PreviousButton.SetActive(false);
-        if(currentIndex >= DataController.Instance.myPokemons.Count)
+        if(currentIndex < 0 || currentIndex >= DataController.Instance.myPokemons.Count)
         {
             currentIndex = DataController.Instance.myPokemons.Count - 1;
         }
@@ -184,7 +184,7 @@ public class BrowseFormController : MonoBehaviour
         ClearDisplays();
         IndexDisplay.gameObject.SetActive(true);
         IndexDisplay.text = "#" + (id + 1);
-        if (id < DataController.Instance.myPokemons.Count)
+        if (id >= 0 && id < DataController.Instance.myPokemons.Count)
         {
             Pokemon pokemon = DataController.Instance.myPokemons[id];
             NameDisplay.text = pokemon.name;
@@ -302,16 +302,18 @@ public class BrowseFormController : MonoBehaviour
 
     public void LastPokemon()
     {
-        if (inWarning)
+        if (inWarning || inEdit)
             return;
         SoundController.Instance.PlayClip("browse");
         ClearDisplays();
         DisplayPokemon(DataController.Instance.myPokemons.Count - 1);
+        if (inAdd)
+            CancelAdd();
     }
 
     public void FirstPokemon()
     {
-        if (inWarning)
+        if (inWarning || inEdit)
             return;
         SoundController.Instance.PlayClip("browse");
         ClearDisplays();

@@ -53,14 +53,14 @@ public class CalculatorController : MonoBehaviour
 
         TextAsset tableTextFile = Resources.Load<TextAsset>("elementTable");
         // elementTable must hold at least 18 lines of at least 18 comma-separated floats, or this
-        // throws. float.Parse uses the current culture.
+        // throws. The figures are read with a point as the decimal separator, whatever the culture.
         string[] lines = tableTextFile.text.Split('\n');
         for (int i = 0; i < 18; i++)
         {
             string[] elementIndexes = lines[i].Split(',');
             for (int j = 0; j < 18; j++)
             {
-                ElementalModifiers[i, j] = float.Parse(elementIndexes[j]);
+                ElementalModifiers[i, j] = float.Parse(elementIndexes[j], System.Globalization.CultureInfo.InvariantCulture);
             }
         }
     }
@@ -87,7 +87,9 @@ public class CalculatorController : MonoBehaviour
 
     public void Calculate()
     {
-        
+        // Stops a run still adding rows, and its loading pulse, before the list is cleared.
+        StopAllCoroutines();
+        PokedexController.Instance.EndLoading();
         ClearEntries();
         if (PokemonKind.value <= 0)
             return;

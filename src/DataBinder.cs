@@ -451,6 +451,8 @@ public class DataBinder
                 break;
 
             case EPokemonType.Gastly:
+            case EPokemonType.Haunter:
+            case EPokemonType.Gengar:
                 elements.Add(EElement.Ghost);
                 elements.Add(EElement.Poison);
                 break;
@@ -653,7 +655,7 @@ public class DataBinder
             // literal a caller passes, such as 2.5f. float.Parse throws on a line that is not a
             // number. A parse failure leaves a partly filled dictionary, which the Count check
             // will not reload.
-            m_CPMultipliers.Add(1 + (i * 0.5f), float.Parse(lines[i]));
+            m_CPMultipliers.Add(1 + (i * 0.5f), float.Parse(lines[i], System.Globalization.CultureInfo.InvariantCulture));
         }
     }
     #endregion Reference Data

@@ -80,6 +80,9 @@ public class IVController : MonoBehaviour {
         if (HPField.text == string.Empty) {
             return;
         }
+        // Stops a run still adding rows, and its loading pulse, before the list is cleared.
+        StopAllCoroutines();
+        PokedexController.Instance.EndLoading();
         ErrorMessage.SetActive(false);
         ClearResults();
         cache.Clear();
@@ -111,6 +114,9 @@ public class IVController : MonoBehaviour {
             return;
         }
 
+        // Stops a run still adding rows, and its loading pulse, before the list is cleared.
+        StopAllCoroutines();
+        PokedexController.Instance.EndLoading();
         ErrorMessage.SetActive(false);
         ClearResults();
         ResultList.SetActive(false);

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -51,5 +52,23 @@ public class BrowseTests : SceneTest
         Reload();
         Pokemon kept = Assert.Single(DataController.Instance.myPokemons);
         Assert.Equal(new object[] { "Sparky", 25, 350, 37, 126 }, new object[] { kept.name, kept.PokemonType, kept.CP, kept.PrimaryAttack, kept.SecondaryAttack });
+    }
+
+    [Fact]
+    public void NavigationNeitherFailsOnAnEmptyListNorLeavesAnEdit()
+    {
+        BrowseFormController browse = Scene.Browse;
+        Act("Browse.LastPokemon");
+        Add("Bulby", 1, 500, 36, 76);
+        Act("Browse.DisplayWarning", "Browse.DeletePokemon");
+        // Stored while the emptied list showed nothing; the list shows it when it opens again.
+        DataController.Instance.SubmitPokemon(new Pokemon { name = "Sparky", PokemonType = 25, CP = 300, PrimaryAttack = 37, SecondaryAttack = 126 });
+        Act("Pokedex.OpenCalculator", "Pokedex.OpenBrowseForm");
+        Assert.Equal(new[] { "#1", "Sparky" }, new[] { browse.IndexDisplay.text, browse.NameDisplay.text });
+
+        Add("Bulby", 1, 500, 36, 76);
+        Act("Browse.SwitchToEditForm", "Browse.CPInputField = 550", "Browse.FirstPokemon", "Browse.LastPokemon", "Browse.SubmitEdit");
+        Assert.Equal(new[] { "Sparky", "Bulby" }, DataController.Instance.myPokemons.Select(p => p.name));
+        Assert.Equal(new[] { "#2", "550" }, new[] { browse.IndexDisplay.text, browse.CPDisplay.text });
     }
 }

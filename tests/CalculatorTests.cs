@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using Xunit;
 
 public class CalculatorTests : SceneTest
@@ -47,5 +49,29 @@ public class CalculatorTests : SceneTest
         Store("Water", EPokemonType.Squirtle, 500, EAttackType.Bite, EAttackType.DarkPulse);
         Act("Pokedex.OpenCalculator", "Calculator.PokemonKind = 4", "Calculator.CPField = 500", "Calculator.Calculate");
         Assert.Equal(new[] { "Water", "Normal" }, Rows().Select(r => r.Name.text));
+    }
+
+    [Fact]
+    public void TablesReadTheSameWhereACommaSeparatesDecimals()
+    {
+        CultureInfo comma = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+        comma.NumberFormat.NumberDecimalSeparator = ",";
+        comma.NumberFormat.NumberGroupSeparator = ".";
+        CultureInfo before = CultureInfo.CurrentCulture;
+        FieldInfo binder = typeof(DataBinder).GetField("m_Instance", BindingFlags.Static | BindingFlags.NonPublic);
+        CultureInfo.CurrentCulture = comma;
+        try
+        {
+            binder.SetValue(null, null);
+            Assert.Equal(0.60482366f, DataBinder.Instance.GetCPMultiplierPerLevel(20.5f));
+            // The calculator reads its table when first opened: Water attacks Fire at 1.25.
+            Act("Pokedex.OpenCalculator");
+            Assert.Equal(1.25f, Scene.Calculator.ElementalModifiers[1, 0]);
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = before;
+            binder.SetValue(null, null);
+        }
     }
 }

@@ -13,6 +13,7 @@ public class DataBinderTests
         Assert.Equal(new[] { 220, 220, 200 }, new[] { last.ATT, last.DEF, last.STA });
         Assert.Equal(1071, data.GetPokemonMaxCP(EPokemonType.Bulbasaur));
         Assert.Equal(3299, data.GetPokemonMaxCP(EPokemonType.Mew));
+        Assert.Equal(new[] { EElement.Ghost, EElement.Poison }, data.GetPokemonElements(EPokemonType.Gengar));
 
         Assert.Equal(0.60482366f, data.GetCPMultiplierPerLevel(20.5f));
         Assert.Equal(0.79280395f, data.GetCPMultiplierPerLevel(40.5f));

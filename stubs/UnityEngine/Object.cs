@@ -172,6 +172,11 @@ namespace UnityEngine
             {
             }
         }
+
+        /// <summary>Routines run to their end when started, so none is left to stop.</summary>
+        public void StopAllCoroutines()
+        {
+        }
     }
 
     public class Transform : Component
