@@ -62,7 +62,7 @@ public class BrowseTests : SceneTest
         Add("Bulby", 1, 500, 36, 76);
         Act("Browse.DisplayWarning", "Browse.DeletePokemon");
         // Stored while the emptied list showed nothing; the list shows it when it opens again.
-        DataController.Instance.SubmitPokemon(new Pokemon { name = "Sparky", PokemonType = 25, CP = 300, PrimaryAttack = 37, SecondaryAttack = 126 });
+        Store("Sparky", EPokemonType.Pikachu, 300, EAttackType.ThunderShock, EAttackType.Thunderbolt);
         Act("Pokedex.OpenCalculator", "Pokedex.OpenBrowseForm");
         Assert.Equal(new[] { "#1", "Sparky" }, new[] { browse.IndexDisplay.text, browse.NameDisplay.text });
 

@@ -6,11 +6,6 @@ using Xunit;
 
 public class CalculatorTests : SceneTest
 {
-    static void Store(string name, EPokemonType kind, int cp, EAttackType quick, EAttackType charge)
-    {
-        DataController.Instance.SubmitPokemon(new Pokemon { name = name, PokemonType = (int)kind, CP = cp, PrimaryAttack = (int)quick, SecondaryAttack = (int)charge });
-    }
-
     List<EntryController> Rows()
     {
         return Rows<EntryController>(Scene.Calculator.EntryContent);

@@ -27,6 +27,12 @@ public abstract class SceneTest
         typeof(DataController).GetField("m_Instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
     }
 
+    /// <summary>Stores a record as another part of the program would, without the browse form.</summary>
+    protected static void Store(string name, EPokemonType kind, int cp, EAttackType quick, EAttackType charge)
+    {
+        DataController.Instance.SubmitPokemon(new Pokemon { name = name, PokemonType = (int)kind, CP = cp, PrimaryAttack = (int)quick, SecondaryAttack = (int)charge });
+    }
+
     protected void Act(params string[] actions)
     {
         foreach (string action in actions)
