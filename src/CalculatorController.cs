@@ -226,7 +226,7 @@ public class CalculatorController : MonoBehaviour
             if (!int.TryParse(CPField.text, out desiredCP))
                 desiredCP = 1;
             // CP relative to the opponent. CP 1500 against 1000 gives 1.5.
-            float cpRatio = (float)p.CP / (float)desiredCP;
+            float cpRatio = (float)p.CP / desiredCP;
 
             p.CombatValue = (cpRatio + weakness) * attackPower;
 

@@ -50,15 +50,15 @@ public class PokemonIV {
 	}
 
 	public float GetCompositeSTA(int iv) {
-		return ((float)STA + (float)iv) * GetCpMultiplier ();
+		return (STA + iv) * GetCpMultiplier ();
 	}
 
 	public float GetCompositeATT(int iv) {
-		return ((float)ATT + (float)iv) * GetCpMultiplier ();
+		return (ATT + iv) * GetCpMultiplier ();
 	}
 
 	public float GetCompositeDEF(int iv) {
-		return ((float)DEF + (float)iv) * GetCpMultiplier ();
+		return (DEF + iv) * GetCpMultiplier ();
 	}
 
 	/// <summary>
