@@ -128,9 +128,8 @@ public class IVController : MonoBehaviour {
     IEnumerator DisplayPerfection(PokemonIV p) {
         List<PokemonStat> valids = new List<PokemonStat>();
 
-        float limit = p.LevelMax;
         // Steps half a level at a time from LevelMin to LevelMax.
-        for (float level = p.LevelMin; level <= limit; level += 0.5f) {
+        for (float level = p.LevelMin; level <= p.LevelMax; level += 0.5f) {
             List<PokemonStat> combos = p.SetLevel(level);
             if (combos == null)
                 continue;
