@@ -41,18 +41,18 @@ public class SoundController {
         if (!m_Sound) {
             return;
         }
-        AudioClip a = null;
+        AudioClip clip = null;
         if (audioCache.ContainsKey(clipName)) {
-            a = audioCache[clipName];
+            clip = audioCache[clipName];
         }else {
             // A missing clip is not cached, so each request for it tries to load again.
-            a = Resources.Load<AudioClip>("Audio/"+clipName);
-            if (a == null) {
+            clip = Resources.Load<AudioClip>("Audio/"+clipName);
+            if (clip == null) {
                 return;
             }
-            audioCache.Add(clipName, a);
+            audioCache.Add(clipName, clip);
         }
         // Needs a camera tagged MainCamera.
-        AudioSource.PlayClipAtPoint(a, Camera.main.transform.position);
+        AudioSource.PlayClipAtPoint(clip, Camera.main.transform.position);
     }
 }
